@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TipNext : MonoBehaviour {
+
+	void onGUI() {
+		if (GUI.Button(new Rect(50, 50, 200, 100), "READY")) {
+		}
+	}
+}

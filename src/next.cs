@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class next : MonoBehaviour 
+{
+	void onGUI()
+	{
+		if (GUI .Button(new Rect (50, 50,200,100), "NEXT"))
+		{
+		}
+	}
+}
