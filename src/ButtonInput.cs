@@ -182,10 +182,10 @@ public class ButtonInput : MonoBehaviour {
 			}
 			break;
 		case 7:
-			// Code 7 comes from the Rotate +X button, but it is saved under RotateLeft, which
-			// CustomControls applies as rotation about Vector3.left.
+			// Code 7 comes from the Rotate +X button and is saved under RotateRight, which
+			// CustomControls applies as rotation about Vector3.right.
 			Scancode7=Input.inputString;
-			PlayerPrefs.SetString("RotateLeft", Scancode7);
+			PlayerPrefs.SetString("RotateRight", Scancode7);
 			if(Scancode7 != ""){
 				InputCode=0;
 			}
@@ -193,7 +193,7 @@ public class ButtonInput : MonoBehaviour {
 			
 		case 8:
 			Scancode8=Input.inputString;
-			PlayerPrefs.SetString("RotateRight", Scancode8);
+			PlayerPrefs.SetString("RotateLeft", Scancode8);
 			if(Scancode8 != ""){
 				InputCode=0;
 			}

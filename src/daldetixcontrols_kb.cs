@@ -64,23 +64,23 @@ public class daldetixcontrols_kb : MonoBehaviour {
 			rotationSpeed += turnSpeed*nogravityRotationSpeed;
 		}
 		
-		if (Input.GetKey (KeyCode.W)&& forwardSpeed >= MaxNegSpeed) {
+		if (Input.GetKey (KeyCode.W)&& forwardSpeed <= MaxPosSpeed) {
 			transform.Translate (Vector3.forward * moveSpeed * Time.deltaTime);
 			audio.PlayOneShot (trustSound);
 			forwardSpeed += moveSpeed*nogravitySpeed;
 		}
-		if (Input.GetKey (KeyCode.S )&& forwardSpeed <= MaxPosSpeed) {
+		if (Input.GetKey (KeyCode.S )&& forwardSpeed >= MaxNegSpeed) {
 			transform.Translate (-Vector3.forward * moveSpeed * Time.deltaTime);
 			audio.PlayOneShot (trustSound);
 			forwardSpeed -= moveSpeed*nogravitySpeed;
 		}
 		
-		if (Input.GetKey (KeyCode.A)&& strafeSpeed >= MaxNegSpeed) {
+		if (Input.GetKey (KeyCode.A)&& strafeSpeed <= MaxPosSpeed) {
 			transform.Translate (Vector3.left * moveSpeed *Time.deltaTime);
 			audio.PlayOneShot (trustSound);
 			strafeSpeed += moveSpeed*nogravitySpeed;
 		}
-		if (Input.GetKey (KeyCode.D)&& strafeSpeed <= MaxPosSpeed) {
+		if (Input.GetKey (KeyCode.D)&& strafeSpeed >= MaxNegSpeed) {
 			transform.Translate (-Vector3.left * moveSpeed * Time.deltaTime);
 			audio.PlayOneShot (trustSound);
 			strafeSpeed -= moveSpeed*nogravitySpeed;

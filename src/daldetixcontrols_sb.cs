@@ -69,24 +69,24 @@ public class daldetixcontrols_sb : MonoBehaviour {
 					rotationSpeed += turnSpeed * nogravityRotationSpeed;
 			}
 		
-			if (Input.GetKey (KeyCode.UpArrow) && forwardSpeed >= MaxNegSpeed) {
+			if (Input.GetKey (KeyCode.UpArrow) && forwardSpeed <= MaxPosSpeed) {
 					transform.Translate (Vector3.forward * moveSpeed * Time.deltaTime);
 					audio.PlayOneShot (trustSound);
 					forwardSpeed += moveSpeed * nogravitySpeed;
 
 			}
-			if (Input.GetKey (KeyCode.DownArrow) && forwardSpeed <= MaxPosSpeed) {
+			if (Input.GetKey (KeyCode.DownArrow) && forwardSpeed >= MaxNegSpeed) {
 					transform.Translate (-Vector3.forward * moveSpeed * Time.deltaTime);
 					audio.PlayOneShot (trustSound);
 					forwardSpeed -= moveSpeed * nogravitySpeed;
 			}
 		
-			if (Input.GetKey (KeyCode.LeftArrow) && strafeSpeed >= MaxNegSpeed) {
+			if (Input.GetKey (KeyCode.LeftArrow) && strafeSpeed <= MaxPosSpeed) {
 					transform.Translate (Vector3.left * moveSpeed * Time.deltaTime);
 					audio.PlayOneShot (trustSound);
 					strafeSpeed += moveSpeed * nogravitySpeed;
 			}
-			if (Input.GetKey (KeyCode.RightArrow) && strafeSpeed <= MaxPosSpeed) {
+			if (Input.GetKey (KeyCode.RightArrow) && strafeSpeed >= MaxNegSpeed) {
 					transform.Translate (-Vector3.left * moveSpeed * Time.deltaTime);
 					audio.PlayOneShot (trustSound);
 					strafeSpeed -= moveSpeed * nogravitySpeed;

@@ -16,7 +16,7 @@ public class gettouch_default : MonoBehaviour {
 	void Update () {
 		if (Input.GetKey (KeyCode.J)) {
 			
-			Application.LoadLevel ("Spaceshuttle_sb_control");
+			Application.LoadLevel ("Spaceshuttle_sb_control_default");
 		}
 	}
 	
