@@ -67,12 +67,12 @@ public static class Player {
 		case "click":
 			var label = rest.Replace("\\n", "\n");
 			var button = GUI.drawn.Find(c => c.kind == "button" && c.text == label
-				&& new Rect(0, 0, Screen.width, Screen.height).Contains(c.rect.x + c.rect.width / 2, c.rect.y + c.rect.height / 2));
+				&& new Rect(0, 0, Screen.width, Screen.height).Contains(c.rect.center));
 			if (button == null) {
 				output.WriteLine("no button " + rest + " on the screen");
 				return true;
 			}
-			return Frame((button.rect.x + button.rect.width / 2, button.rect.y + button.rect.height / 2));
+			return Frame(button.rect.center);
 		case "tap":
 			Find(rest)?.SendMessage("OnMouseDown");
 			return Settle();

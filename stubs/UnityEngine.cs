@@ -159,7 +159,8 @@ public static class PlayerPrefs {
 public struct Rect {
 	public float x, y, width, height;
 	public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-	public bool Contains(float px, float py) => px >= x && px < x + width && py >= y && py < y + height;
+	public (float x, float y) center => (x + width / 2, y + height / 2);
+	public bool Contains((float x, float y) point) => point.x >= x && point.x < x + width && point.y >= y && point.y < y + height;
 	public override string ToString() => FormattableString.Invariant($"({x}, {y}, {width}, {height})");
 }
 
@@ -172,7 +173,7 @@ public static class GUI {
 
 	public static bool Button(Rect position, string text) {
 		drawn.Add(new Control("button", text, position));
-		return click is var (x, y) && position.Contains(x, y);
+		return click is { } point && position.Contains(point);
 	}
 
 	public static void Label(Rect position, string text) {
