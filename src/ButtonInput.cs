@@ -41,6 +41,15 @@ public class ButtonInput : MonoBehaviour {
 		Scancode10="e";
 		Scancode11="r";
 		Scancode12="f";
+		// Keys the player never bound keep these defaults, so CustomControls always has a key.
+		if(!PlayerPrefs.HasKey("ForwardButton")) PlayerPrefs.SetString("ForwardButton", Scancode5);
+		if(!PlayerPrefs.HasKey("BackwardButton")) PlayerPrefs.SetString("BackwardButton", Scancode6);
+		if(!PlayerPrefs.HasKey("RotateRight")) PlayerPrefs.SetString("RotateRight", Scancode7);
+		if(!PlayerPrefs.HasKey("RotateLeft")) PlayerPrefs.SetString("RotateLeft", Scancode8);
+		if(!PlayerPrefs.HasKey("RotateForward")) PlayerPrefs.SetString("RotateForward", Scancode9);
+		if(!PlayerPrefs.HasKey("RotateBackward")) PlayerPrefs.SetString("RotateBackward", Scancode10);
+		if(!PlayerPrefs.HasKey("RotateUp")) PlayerPrefs.SetString("RotateUp", Scancode11);
+		if(!PlayerPrefs.HasKey("RotateDown")) PlayerPrefs.SetString("RotateDown", Scancode12);
 	
 	}
 	
@@ -166,18 +175,16 @@ public class ButtonInput : MonoBehaviour {
 		
 		case 5:
 			Scancode5=Input.inputString;
-			// The value is written before the emptiness check, so every frame spent waiting stores
-			// an empty value under this key until a key is typed.
-			PlayerPrefs.SetString("ForwardButton", Scancode5);
 			if(Scancode5 != ""){
+				PlayerPrefs.SetString("ForwardButton", Scancode5);
 				InputCode=0;
 			}
 			break;
 		
 		case 6:
 			Scancode6=Input.inputString;
-			PlayerPrefs.SetString("BackwardButton", Scancode6);
 			if(Scancode6 != ""){
+				PlayerPrefs.SetString("BackwardButton", Scancode6);
 				InputCode=0;
 			}
 			break;
@@ -185,48 +192,48 @@ public class ButtonInput : MonoBehaviour {
 			// Code 7 comes from the Rotate +X button and is saved under RotateRight, which
 			// CustomControls applies as rotation about Vector3.right.
 			Scancode7=Input.inputString;
-			PlayerPrefs.SetString("RotateRight", Scancode7);
 			if(Scancode7 != ""){
+				PlayerPrefs.SetString("RotateRight", Scancode7);
 				InputCode=0;
 			}
 			break;
 			
 		case 8:
 			Scancode8=Input.inputString;
-			PlayerPrefs.SetString("RotateLeft", Scancode8);
 			if(Scancode8 != ""){
+				PlayerPrefs.SetString("RotateLeft", Scancode8);
 				InputCode=0;
 			}
 			break;
 		
 		case 9:
 			Scancode9=Input.inputString;
-			PlayerPrefs.SetString("RotateForward", Scancode9);
 			if(Scancode9 != ""){
+				PlayerPrefs.SetString("RotateForward", Scancode9);
 				InputCode=0;
 			}
 			break;
 			
 		case 10:
 			Scancode10=Input.inputString;
-			PlayerPrefs.SetString("RotateBackward", Scancode10);
 			if(Scancode10 != ""){
+				PlayerPrefs.SetString("RotateBackward", Scancode10);
 				InputCode=0;
 			}
 			break;
 		
 		case 11:
 			Scancode11=Input.inputString;
-			PlayerPrefs.SetString("RotateUp", Scancode11);
 			if(Scancode11 != ""){
+				PlayerPrefs.SetString("RotateUp", Scancode11);
 				InputCode=0;
 			}
 			break;
 		
 		case 12:
 			Scancode12=Input.inputString;
-			PlayerPrefs.SetString("RotateDown", Scancode12);
 			if(Scancode12 != ""){
+				PlayerPrefs.SetString("RotateDown", Scancode12);
 				InputCode=0;
 			}
 			break;

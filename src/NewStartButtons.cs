@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class NewStartButtons : MonoBehaviour {
 
-	void onGUI(){
+	void OnGUI(){
 		
 		if(GUI.Button(new Rect(50, 50, 200, 100), "Play with Snakebyte controller")){
 		}

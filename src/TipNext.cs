@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class TipNext : MonoBehaviour {
 
-	void onGUI() {
+	void OnGUI() {
 		if (GUI.Button(new Rect(50, 50, 200, 100), "READY")) {
 		}
 	}

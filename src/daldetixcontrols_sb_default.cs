@@ -149,7 +149,7 @@ public class daldetixcontrols_sb_default : MonoBehaviour
 
 			if (turnLeftSpeed <= MaxPosSpeed && turnLeftSpeed >= MaxNegSpeed)
 			{
-				transform.Rotate (Vector3.left, Input.GetAxis ("Vertical") * Time.deltaTime);
+				transform.Rotate (Vector3.right, Input.GetAxis ("Vertical") * Time.deltaTime);
 				audio.PlayOneShot (trustSound);
 				turnLeftSpeed += Input.GetAxis ("Vertical");			
 			}

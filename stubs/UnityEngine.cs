@@ -140,10 +140,11 @@ public static class Input {
 
 	public static bool GetKey(KeyCode key) => held.Contains(key);
 
-	// A key name such as "w"; an empty name is never held.
+	// A key name such as "w"; the engine refuses a name it doesn't know, the empty one too.
 	public static bool GetKey(string name) {
 		var key = Array.Find(Enum.GetNames<KeyCode>(), k => string.Equals(k, name, StringComparison.OrdinalIgnoreCase));
-		return key != null && held.Contains(Enum.Parse<KeyCode>(key));
+		if (key == null) throw new ArgumentException("Input Key named: " + name + " is unknown");
+		return held.Contains(Enum.Parse<KeyCode>(key));
 	}
 
 	public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var value) ? value : 0;
@@ -151,9 +152,10 @@ public static class Input {
 
 // Kept for the life of the process.
 public static class PlayerPrefs {
-	static readonly Dictionary<string, string> prefs = new Dictionary<string, string>();
+	public static readonly Dictionary<string, string> prefs = new Dictionary<string, string>();
 	public static void SetString(string key, string value) { prefs[key] = value; }
 	public static string GetString(string key) => prefs.TryGetValue(key, out var value) ? value : "";
+	public static bool HasKey(string key) => prefs.ContainsKey(key);
 }
 
 public struct Rect {

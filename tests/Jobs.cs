@@ -11,6 +11,7 @@ public class Jobs {
 		GameObject.DestroyAll();
 		Input.held.Clear();
 		Input.axes.Clear();
+		PlayerPrefs.prefs.Clear();
 	}
 
 	static string Play(string commands) {
@@ -105,6 +106,9 @@ public class Jobs {
 		Play("object Keys ButtonInput\nframes 1\nclick Scroll down\nclick Forward\ntype x\nframes 1");
 		Assert.Equal("x", PlayerPrefs.GetString("ForwardButton"));
 		Assert.Contains(new GUI.Control("label", "x", new Rect(200, 700, 400, 400)), GUI.drawn);
+		// Done before a key is typed keeps the saved one.
+		Play("click Forward\nframes 1");
+		Assert.Equal("x", PlayerPrefs.GetString("ForwardButton"));
 
 		Play("click Scroll up");
 		Assert.Contains(new GUI.Control("button", "Forward", new Rect(0, 800, 200, 100)), GUI.drawn);
@@ -113,14 +117,24 @@ public class Jobs {
 
 	[Fact]
 	public void CustomControlsUseSavedKeysAndAxes() {
-		Play("object Keys ButtonInput\nframes 1\nclick Scroll down\nclick Scroll down\nclick Scroll down\nclick Rotate +X\ntype r\nframes 1\nclick Done");
+		// On a first run, the default keys steer.
+		Play("object Keys ButtonInput\nframes 1\nclick Done");
+		Assert.Equal("", Play("object Ship CustomControls\nhold W\nframes 50\nrelease W"));
+		Assert.Equal(Vector3.forward.ToString(), GameObject.Find("Ship").transform.position.ToString());
+
+		Play("object Keys ButtonInput\nframes 1\nclick Scroll down\nclick Scroll down\nclick Scroll down\nclick Rotate +X\ntype t\nframes 1\nclick Done");
 		Play("object Ship CustomControls\naxis Horizontal 1\naxis Vertical -1\nframes 50");
 		var ship = GameObject.Find("Ship").transform;
 		Assert.Equal(new Vector3(1, -1, 0).ToString(), ship.position.ToString());
 
 		// Turning about +x tips the forward direction down.
-		Play("axis Horizontal 0\naxis Vertical 0\nhold R\nframes 50");
+		Play("axis Horizontal 0\naxis Vertical 0\nhold T\nframes 50");
 		Assert.Equal(-MathF.Sin(10 * MathF.PI / 180), ship.forward.y, 3);
+	}
+
+	[Fact]
+	public void NextDrawsItsButton() {
+		Assert.Equal("", Play("object Menu next\nframes 1\nclick NEXT"));
 	}
 
 	[Theory]
