@@ -12,13 +12,9 @@ public class BatteriePack : MonoBehaviour {
 	void Start () {
 		
 	}
-	/// <summary>
-	/// The Collision parameter named HandCollision hides the field of the same name inside this
-	/// method.
-	/// </summary>
-	void OnCollisionEnter (Collision HandCollision) {
+	void OnCollisionEnter (Collision collision) {
 		
-		foreach(ContactPoint contact in HandCollision.contacts) {
+		foreach(ContactPoint contact in collision.contacts) {
 		
 		}
 	}

@@ -1,6 +1,5 @@
 /*
- * Sets bind when a collision reports at least one contact point. The Collision parameter named
- * Hands hides the field of the same name.
+ * Sets bind when a collision reports at least one contact point.
  */
 using UnityEngine;
 
@@ -8,9 +7,9 @@ public class Mission1 : MonoBehaviour {
 	public GameObject Hands;
 	public GameObject BatteryPack;
 	private bool bind;
-	void OnCollisionEnter (Collision Hands) {
+	void OnCollisionEnter (Collision collision) {
 		
-		foreach(ContactPoint contact in Hands.contacts) {
+		foreach(ContactPoint contact in collision.contacts) {
 		
 			bind=true;
 		}
